@@ -38,6 +38,9 @@ namespace Obsalin
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 		private string ca;
 
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+		private string cb;
+
 		public string PhoneFormat
 		{
 			get
@@ -182,6 +185,21 @@ namespace Obsalin
 			}
 		}
 
+		/// <summary>
+		/// Base address of the listing site
+		/// </summary>
+		public string SiteUrl
+		{
+			get
+			{
+				return cb;
+			}
+			set
+			{
+				cb = value;
+			}
+		}
+
 		public AppSettings()
 		{
 			PhoneFormat = global::Module1.SERT("⒝⒦⒡Ⓖ⒭⒬ⓨ⒉Ⓔ⒩⒪ⓨ⒍⒥⒡Ⓔ⒩Ⓖ⒭Ⓕⓨⓠⓣ⓱⓿⓹ⓡ", 1429152968);
@@ -196,6 +214,7 @@ namespace Obsalin
 			IntervalDetailMin = 1;
 			IntervalDetailMax = 5;
 			FilterUrls = global::Module1.SERT("", 234187714);
+			SiteUrl = "https://www.bayut.com";
 		}
 	}
 }

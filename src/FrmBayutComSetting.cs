@@ -1,9 +1,6 @@
 using Newtonsoft.Json;
-using Obsalin.Client;
 using Obsalin.Db;
 using Newtonsoft.Json.Linq;
-using Serenity;
-using Serenity.Data;
 using Sunny.UI;
 using Z.ExtensionMethods;
 using Obsalin.Lib;
@@ -175,7 +172,7 @@ namespace Obsalin
 
         public void TranslateForm()
         {
-            CT ct = CT.Current;
+            TranslationStrings ct = TranslationStrings.Current;
 
             this.Text = ct.Options;
             TabOptions.Text = ct.Options;
@@ -203,7 +200,7 @@ namespace Obsalin
             string info = "►◄▲▼";
             try
             {
-                FilterPhoneInitial.Text = FilterPhoneInitial.Text.Replace(Sunny.UI.BaseConfig<CT>.Current.PhoneInitial, "");
+                FilterPhoneInitial.Text = FilterPhoneInitial.Text.Replace(Sunny.UI.BaseConfig<TranslationStrings>.Current.PhoneInitial, "");
                 Session.Cfg.FilterPhoneInitial = FilterPhoneInitial.Text;
 
                 if (!string.IsNullOrEmpty(PhoneFormat.Text) && !string.IsNullOrEmpty(FilterPhoneInitial.Text) )
@@ -227,7 +224,7 @@ namespace Obsalin
                 App.Debug("Init FilterPhoneInitial" + e.Message, "SetFilterPhoneInitial");
             }
 
-            FilterPhoneInitialInfo.Text = info + " " + Sunny.UI.BaseConfig<CT>.Current.PhoneInitial;
+            FilterPhoneInitialInfo.Text = info + " " + Sunny.UI.BaseConfig<TranslationStrings>.Current.PhoneInitial;
         }
 
         protected override void Dispose(bool disposing)
