@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using Xunit;
 
@@ -43,13 +42,20 @@ public class RunTests
         Assert.Contains(plugin.FrmPlugin.Session.Logs, l => l.Message.Contains("details-2"));
     }
 
-    [Fact]
-    public void ARunCutOffResumesInTheNextWindowAndFinishes()
+    /// <summary>A run over three listings, a second between detail pages, once its first lead is kept.</summary>
+    static Obsalin.AppPlugin StartedWithOneLeadOfThree()
     {
         var plugin = Host.RunPlugin(Host.Listings("1:Ann:0501", "2:Bob:0502", "3:Cy:0503"), 10);
         plugin.FrmPlugin.Session.Cfg.IntervalDetailMin = plugin.FrmPlugin.Session.Cfg.IntervalDetailMax = 1;
         plugin.Start();
         Host.Until(() => plugin.FrmPlugin.Result.Datas.Count == 1);
+        return plugin;
+    }
+
+    [Fact]
+    public void ARunCutOffResumesInTheNextWindowAndFinishes()
+    {
+        var plugin = StartedWithOneLeadOfThree();
         plugin.Stop();
         Assert.Equal(2, plugin.FrmPlugin.Session.Targets.Count);
         Assert.NotEqual("", plugin.FrmPlugin.Session.LastProcess);
@@ -63,10 +69,7 @@ public class RunTests
     [Fact]
     public void StoppingMidRunReturnsTheWindowToIdle()
     {
-        var plugin = Host.RunPlugin(Host.Listings("1:Ann:0501", "2:Bob:0502", "3:Cy:0503"), 10);
-        plugin.FrmPlugin.Session.Cfg.IntervalDetailMin = plugin.FrmPlugin.Session.Cfg.IntervalDetailMax = 1;
-        plugin.Start();
-        Host.Until(() => plugin.FrmPlugin.Result.Datas.Count == 1);
+        var plugin = StartedWithOneLeadOfThree();
         Host.Click(plugin.FrmPlugin, "BtnProses");
         Host.Until(() => Host.Find(plugin.FrmPlugin, "Category").Enabled);
         Assert.Equal("", plugin.FrmPlugin.Session.LastProcess);
