@@ -25,7 +25,6 @@ namespace Obsalin.Lib
         {
             if (Filters.Any(f => f.IsMatch(url)))
                 throw new InvalidOperationException("Blocked: " + url);
-            Text = url;
             using (var web = new WebClient { Encoding = Encoding.UTF8 })
                 return await web.DownloadStringTaskAsync(url);
         }

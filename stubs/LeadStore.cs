@@ -23,6 +23,11 @@ namespace Obsalin.Db
                 : new Dictionary<string, List<Lead>>();
         }
 
+        static void Write(Dictionary<string, List<Lead>> lists)
+        {
+            File.WriteAllText(StoreFile, JsonConvert.SerializeObject(lists));
+        }
+
         public static List<string> Lists()
         {
             return Load().Keys.ToList();
@@ -33,7 +38,7 @@ namespace Obsalin.Db
             var lists = Load();
             if (lists.ContainsKey(name)) return;
             lists[name] = new List<Lead>();
-            File.WriteAllText(StoreFile, JsonConvert.SerializeObject(lists));
+            Write(lists);
         }
 
         public static SaveResult Save(string list, Lead lead)
@@ -45,7 +50,7 @@ namespace Obsalin.Db
                 return SaveResult.Ignored;
             if (index >= 0) leads[index] = lead;
             else leads.Add(lead);
-            File.WriteAllText(StoreFile, JsonConvert.SerializeObject(lists));
+            Write(lists);
             return index >= 0 ? SaveResult.Updated : SaveResult.Inserted;
         }
     }
