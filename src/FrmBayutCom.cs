@@ -5,6 +5,7 @@ using System.Net;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using Mapster;
 using Microsoft.Web.WebView2.Core;
 using Newtonsoft.Json;
 using Obsalin.Data.Models;
@@ -237,9 +238,10 @@ namespace Obsalin
 
 		private void BtnOtherOptions_Click(object sender, EventArgs e)
 		{
+			var cfg = Session.Cfg.Adapt<AppSettings>();
 			using (var frm = new FrmBayutComSetting(Session))
 			{
-				if (frm.ShowDialog(this) != DialogResult.OK) return;
+				if (frm.ShowDialog(this) != DialogResult.OK) { Session.Cfg = cfg; return; }
 			}
 			SaveSession(false);
 			ApplyFilterUrls();
@@ -299,7 +301,7 @@ namespace Obsalin
 			this.BtnExportToExcel.Visible = Result.Datas.Count > 0;
 			timerSaveSetting.Enabled = false;
 			timerSaveToDb.Enabled = false;
-			Session.LastUpdate = DateTime.Now;
+			Session.LastUpdate = DateTime.UtcNow;
 			SaveSession(false);
 		}
 

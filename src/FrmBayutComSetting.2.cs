@@ -134,11 +134,12 @@ namespace Obsalin
                 Session.Config.IntervalDetailMax = Convert.ToInt32(IntervalDetailMax.Text);
                 Session.Config.FilterUrls = FilterUrls.Text;
 
-                Session.LastUpdate = DateTime.Now;
+                Session.LastUpdate = DateTime.UtcNow;
             }
             catch (Exception ex)
             {
                 App.Debug($"BtnOK Error({idx}) : {ex.Message}", "FrmSetting.BtnOK_Click");
+                DialogResult = DialogResult.None;
             }
         }
 
@@ -183,7 +184,7 @@ namespace Obsalin
             LblOptions.Text = lang.Options;
             IsSaveOnlyHasPhone.Text = lang.IsSaveOnlyHasPhone;
             LblInterval.Text = lang.Interval;
-            LblIntervalList.Text = lang.GetDetail;
+            LblIntervalList.Text = lang.GetList;
             LblIntervalNextPage.Text = lang.NextPage;
             LblIntervalDetail.Text = lang.GetDetail;
             LblSecond1.Text = lang.Seconds;
@@ -200,7 +201,7 @@ namespace Obsalin
 
             try
             {
-                FilterPhoneInitial.Text = FilterPhoneInitial.Text.Replace(" ", "");
+                FilterPhoneInitial.Text = FilterPhoneInitial.Text.Replace("  ", " ");
                 Session.Config.FilterPhoneInitial = FilterPhoneInitial.Text;
 
                 if (!(string.IsNullOrEmpty(PhoneFormat.Text)) 

@@ -136,12 +136,13 @@ namespace Obsalin
                 Session.Cfg.IntervalDetailMax = Convert.ToInt32(IntervalDetailMax.Text);
                 Session.Cfg.FilterUrls = FilterUrls.Text;
 
-                Session.LastUpdate = DateTime.Now; 
+                Session.LastUpdate = DateTime.UtcNow; 
                               
             }
             catch (Exception ex)
             {
                 App.Debug($"Err Setting at {id}: {ex.Message}", "FrmSetting:btnOK_Click");
+                DialogResult = DialogResult.None;
             }
         }
 
