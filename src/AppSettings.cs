@@ -3,53 +3,53 @@ namespace Obsalin
 	public class AppSettings
 	{
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		private string bo;
+		private string phoneFormat;
 
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		private string bp;
+		private string filterPhoneInitial;
 
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		private string bq;
+		private string username;
 
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		private string br;
+		private string password;
 
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		private bool bs;
+		private bool isSaveOnlyHasPhone;
 
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		private int bt;
+		private int intervalListMin;
 
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		private int bu;
+		private int intervalListMax;
 
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		private int bv;
+		private int intervalNextPageMin;
 
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		private int bw;
+		private int intervalNextPageMax;
 
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		private int bx;
+		private int intervalDetailMin;
 
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		private int bz;
+		private int intervalDetailMax;
 
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		private string ca;
+		private string filterUrls;
 
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		private string cb;
+		private string siteUrl;
 
 		public string PhoneFormat
 		{
 			get
 			{
-				return bo;
+				return phoneFormat;
 			}
 			set
 			{
-				bo = value;
+				phoneFormat = value;
 			}
 		}
 
@@ -57,11 +57,11 @@ namespace Obsalin
 		{
 			get
 			{
-				return bp;
+				return filterPhoneInitial;
 			}
 			set
 			{
-				bp = value;
+				filterPhoneInitial = value;
 			}
 		}
 
@@ -69,11 +69,11 @@ namespace Obsalin
 		{
 			get
 			{
-				return bq;
+				return username;
 			}
 			set
 			{
-				bq = value;
+				username = value;
 			}
 		}
 
@@ -81,11 +81,11 @@ namespace Obsalin
 		{
 			get
 			{
-				return br;
+				return password;
 			}
 			set
 			{
-				br = value;
+				password = value;
 			}
 		}
 
@@ -93,11 +93,11 @@ namespace Obsalin
 		{
 			get
 			{
-				return bs;
+				return isSaveOnlyHasPhone;
 			}
 			set
 			{
-				bs = value;
+				isSaveOnlyHasPhone = value;
 			}
 		}
 
@@ -105,11 +105,11 @@ namespace Obsalin
 		{
 			get
 			{
-				return bt;
+				return intervalListMin;
 			}
 			set
 			{
-				bt = value;
+				intervalListMin = value;
 			}
 		}
 
@@ -117,11 +117,11 @@ namespace Obsalin
 		{
 			get
 			{
-				return bu;
+				return intervalListMax;
 			}
 			set
 			{
-				bu = value;
+				intervalListMax = value;
 			}
 		}
 
@@ -129,11 +129,11 @@ namespace Obsalin
 		{
 			get
 			{
-				return bv;
+				return intervalNextPageMin;
 			}
 			set
 			{
-				bv = value;
+				intervalNextPageMin = value;
 			}
 		}
 
@@ -141,11 +141,11 @@ namespace Obsalin
 		{
 			get
 			{
-				return bw;
+				return intervalNextPageMax;
 			}
 			set
 			{
-				bw = value;
+				intervalNextPageMax = value;
 			}
 		}
 
@@ -153,11 +153,11 @@ namespace Obsalin
 		{
 			get
 			{
-				return bx;
+				return intervalDetailMin;
 			}
 			set
 			{
-				bx = value;
+				intervalDetailMin = value;
 			}
 		}
 
@@ -165,11 +165,11 @@ namespace Obsalin
 		{
 			get
 			{
-				return bz;
+				return intervalDetailMax;
 			}
 			set
 			{
-				bz = value;
+				intervalDetailMax = value;
 			}
 		}
 
@@ -177,11 +177,11 @@ namespace Obsalin
 		{
 			get
 			{
-				return ca;
+				return filterUrls;
 			}
 			set
 			{
-				ca = value;
+				filterUrls = value;
 			}
 		}
 
@@ -192,11 +192,11 @@ namespace Obsalin
 		{
 			get
 			{
-				return cb;
+				return siteUrl;
 			}
 			set
 			{
-				cb = value;
+				siteUrl = value;
 			}
 		}
 

@@ -3,17 +3,17 @@ namespace Obsalin
 	public class IndonetworkUser
 	{
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		private IndonetworkUserData cb;
+		private IndonetworkUserData _data;
 
 		public IndonetworkUserData data
 		{
 			get
 			{
-				return cb;
+				return _data;
 			}
 			set
 			{
-				cb = value;
+				_data = value;
 			}
 		}
 	}

@@ -3,59 +3,59 @@ namespace Obsalin
 	public class IndonetworkUserData
 	{
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		private string cc;
+		private string _about;
 
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		private bool cd;
+		private bool _anonymous;
 
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		private bool ce;
+		private bool _hasPhone;
 
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		private int cf;
+		private int _id;
 
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		private IndonetworkUserImages[] cg;
+		private IndonetworkUserImages[] _images;
 
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		private bool ch;
+		private bool _isBanned;
 
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		private bool ci;
+		private bool _isBusiness;
 
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		private bool cj;
+		private bool _isPhoneVisible;
 
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		private string ck;
+		private string _lang;
 
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		private object cl;
+		private object _locations;
 
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		private string cm;
+		private string _name;
 
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		private bool cn;
+		private bool _nameProvided;
 
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		private string co;
+		private string _phone;
 
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		private IndonetworkShowroomAddress cp;
+		private IndonetworkShowroomAddress _showroomAddress;
 
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		private string cq;
+		private string _verificationStatus;
 
 		public string about
 		{
 			get
 			{
-				return cc;
+				return _about;
 			}
 			set
 			{
-				cc = value;
+				_about = value;
 			}
 		}
 
@@ -63,11 +63,11 @@ namespace Obsalin
 		{
 			get
 			{
-				return cd;
+				return _anonymous;
 			}
 			set
 			{
-				cd = value;
+				_anonymous = value;
 			}
 		}
 
@@ -75,11 +75,11 @@ namespace Obsalin
 		{
 			get
 			{
-				return ce;
+				return _hasPhone;
 			}
 			set
 			{
-				ce = value;
+				_hasPhone = value;
 			}
 		}
 
@@ -87,11 +87,11 @@ namespace Obsalin
 		{
 			get
 			{
-				return cf;
+				return _id;
 			}
 			set
 			{
-				cf = value;
+				_id = value;
 			}
 		}
 
@@ -99,11 +99,11 @@ namespace Obsalin
 		{
 			get
 			{
-				return cg;
+				return _images;
 			}
 			set
 			{
-				cg = value;
+				_images = value;
 			}
 		}
 
@@ -111,11 +111,11 @@ namespace Obsalin
 		{
 			get
 			{
-				return ch;
+				return _isBanned;
 			}
 			set
 			{
-				ch = value;
+				_isBanned = value;
 			}
 		}
 
@@ -123,11 +123,11 @@ namespace Obsalin
 		{
 			get
 			{
-				return ci;
+				return _isBusiness;
 			}
 			set
 			{
-				ci = value;
+				_isBusiness = value;
 			}
 		}
 
@@ -135,11 +135,11 @@ namespace Obsalin
 		{
 			get
 			{
-				return cj;
+				return _isPhoneVisible;
 			}
 			set
 			{
-				cj = value;
+				_isPhoneVisible = value;
 			}
 		}
 
@@ -147,11 +147,11 @@ namespace Obsalin
 		{
 			get
 			{
-				return ck;
+				return _lang;
 			}
 			set
 			{
-				ck = value;
+				_lang = value;
 			}
 		}
 
@@ -159,11 +159,11 @@ namespace Obsalin
 		{
 			get
 			{
-				return cl;
+				return _locations;
 			}
 			set
 			{
-				cl = value;
+				_locations = value;
 			}
 		}
 
@@ -171,11 +171,11 @@ namespace Obsalin
 		{
 			get
 			{
-				return cm;
+				return _name;
 			}
 			set
 			{
-				cm = value;
+				_name = value;
 			}
 		}
 
@@ -183,11 +183,11 @@ namespace Obsalin
 		{
 			get
 			{
-				return cn;
+				return _nameProvided;
 			}
 			set
 			{
-				cn = value;
+				_nameProvided = value;
 			}
 		}
 
@@ -195,11 +195,11 @@ namespace Obsalin
 		{
 			get
 			{
-				return co;
+				return _phone;
 			}
 			set
 			{
-				co = value;
+				_phone = value;
 			}
 		}
 
@@ -207,11 +207,11 @@ namespace Obsalin
 		{
 			get
 			{
-				return cp;
+				return _showroomAddress;
 			}
 			set
 			{
-				cp = value;
+				_showroomAddress = value;
 			}
 		}
 
@@ -219,11 +219,11 @@ namespace Obsalin
 		{
 			get
 			{
-				return cq;
+				return _verificationStatus;
 			}
 			set
 			{
-				cq = value;
+				_verificationStatus = value;
 			}
 		}
 	}
