@@ -50,12 +50,9 @@ namespace Obsalin
 
         public string Name()
         {
-            var text = Account.Code;
-            var kata = "\ue518";
-            var position = 495641909;
             // The name is the account code, then the single character SERT returns, then the
             // account id.
-            return text + global::Module1.SERT(kata, position) + Account.Id;
+            return Account.Code + global::Module1.SERT("\ue518", 495641909) + Account.Id;
         }
 
         public FrmTemplate PluginForm()
