@@ -22,14 +22,14 @@ namespace Obsalin
         private Sunny.UI.UILabel LblSecond1;
         private Sunny.UI.UITextBox IntervalListMin;
         private Sunny.UI.UILabel LblIntervalList;
-        private Sunny.UI.UILabel uiLabel11;
+        private Sunny.UI.UILabel LblTo1;
         private Sunny.UI.UITextBox IntervalListMax;
-        private Sunny.UI.UILabel uiLabel7;
+        private Sunny.UI.UILabel LblTo2;
         private Sunny.UI.UITextBox IntervalNextPageMax;
         private Sunny.UI.UILabel LblSecond2;
         private Sunny.UI.UITextBox IntervalNextPageMin;
         private Sunny.UI.UILabel LblIntervalNextPage;
-        private Sunny.UI.UILabel uiLabel1;
+        private Sunny.UI.UILabel LblTo3;
         private Sunny.UI.UITextBox IntervalDetailMax;
         private Sunny.UI.UILabel LblSecond3;
         private Sunny.UI.UITextBox IntervalDetailMin;
@@ -65,7 +65,7 @@ namespace Obsalin
             if (SdhInit) SetFilterPhoneInitial();
         }
 
-        private void FrmInstagramSetting_Load(object sender, EventArgs e)
+        private void FrmBayutComSetting_Load(object sender, EventArgs e)
         {
             SetCfg(Session.Config);
             SdhInit = true;
@@ -74,8 +74,7 @@ namespace Obsalin
 
         private void BtnReset_Click(object sender, EventArgs e)
         {
-            AppSettings tmp = new AppSettings();
-            SetCfg(tmp);
+            SetCfg(new AppSettings());
         }
 
         private void IsSaveOnlyHasPhone_CheckedChanged(object sender, EventArgs e)
@@ -85,13 +84,13 @@ namespace Obsalin
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            int idx = 0;
+            int step = 0;
             try
             {
                 Session.Config.PhoneFormat = PhoneFormat.Text;
                 Session.Config.FilterPhoneInitial = FilterPhoneInitial.Text;
 
-                idx = 2;
+                step = 2;
                 if (IntervalListMin.Text == "")
                 {
                     IntervalListMin.Text = "5";
@@ -122,7 +121,7 @@ namespace Obsalin
                 }
 
 
-                idx = 3;
+                step = 3;
                 Session.Config.Username = Username.Text;
                 Session.Config.Password = Password.Text.EncryptRSA("");
                 Session.Config.IsSaveOnlyHasPhone = IsSaveOnlyHasPhone.Checked;
@@ -138,7 +137,7 @@ namespace Obsalin
             }
             catch (Exception ex)
             {
-                App.Debug($"BtnOK Error({idx}) : {ex.Message}", "FrmSetting.BtnOK_Click");
+                App.Debug($"BtnOK Error({step}) : {ex.Message}", "FrmSetting.BtnOK_Click");
                 DialogResult = DialogResult.None;
             }
         }

@@ -26,17 +26,17 @@ namespace Obsalin
             this.LblInterval = new UILabel { Location = new Point(8, 236), Font = new Font(Font, FontStyle.Bold) };
             this.LblIntervalList = new UILabel { Location = new Point(16, 262) };
             this.IntervalListMin = new UITextBox { Name = "IntervalListMin", Location = new Point(140, 259), Width = 50 };
-            this.uiLabel11 = new UILabel { Text = "-", Location = new Point(196, 262) };
+            this.LblTo1 = new UILabel { Text = "-", Location = new Point(196, 262) };
             this.IntervalListMax = new UITextBox { Name = "IntervalListMax", Location = new Point(212, 259), Width = 50 };
             this.LblSecond1 = new UILabel { Location = new Point(268, 262) };
             this.LblIntervalNextPage = new UILabel { Location = new Point(16, 290) };
             this.IntervalNextPageMin = new UITextBox { Name = "IntervalNextPageMin", Location = new Point(140, 287), Width = 50 };
-            this.uiLabel7 = new UILabel { Text = "-", Location = new Point(196, 290) };
+            this.LblTo2 = new UILabel { Text = "-", Location = new Point(196, 290) };
             this.IntervalNextPageMax = new UITextBox { Name = "IntervalNextPageMax", Location = new Point(212, 287), Width = 50 };
             this.LblSecond2 = new UILabel { Location = new Point(268, 290) };
             this.LblIntervalDetail = new UILabel { Location = new Point(16, 318) };
             this.IntervalDetailMin = new UITextBox { Name = "IntervalDetailMin", Location = new Point(140, 315), Width = 50 };
-            this.uiLabel1 = new UILabel { Text = "-", Location = new Point(196, 318) };
+            this.LblTo3 = new UILabel { Text = "-", Location = new Point(196, 318) };
             this.IntervalDetailMax = new UITextBox { Name = "IntervalDetailMax", Location = new Point(212, 315), Width = 50 };
             this.LblSecond3 = new UILabel { Location = new Point(268, 318) };
             this.BtnReset = new UISymbolButton { Name = "BtnReset", Location = new Point(16, 350), Width = 140 };
@@ -47,9 +47,9 @@ namespace Obsalin
             this.TabOptions.Controls.AddRange(new Control[] {
                 LblLogin, LblUsername, Username, LblPassword, Password, LblOptions, IsSaveOnlyHasPhone,
                 LblPhoneFormat, PhoneFormat, LblFilterPhoneInitial, FilterPhoneInitial, FilterPhoneInitialInfo,
-                LblInterval, LblIntervalList, IntervalListMin, uiLabel11, IntervalListMax, LblSecond1,
-                LblIntervalNextPage, IntervalNextPageMin, uiLabel7, IntervalNextPageMax, LblSecond2,
-                LblIntervalDetail, IntervalDetailMin, uiLabel1, IntervalDetailMax, LblSecond3, BtnReset });
+                LblInterval, LblIntervalList, IntervalListMin, LblTo1, IntervalListMax, LblSecond1,
+                LblIntervalNextPage, IntervalNextPageMin, LblTo2, IntervalNextPageMax, LblSecond2,
+                LblIntervalDetail, IntervalDetailMin, LblTo3, IntervalDetailMax, LblSecond3, BtnReset });
             this.TabFilters.Controls.AddRange(new Control[] { LblFilterUrls, FilterUrls });
             this.Tab1.TabPages.AddRange(new[] { TabOptions, TabFilters });
             this.Controls.Add(this.Tab1);

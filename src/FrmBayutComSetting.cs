@@ -29,14 +29,14 @@ namespace Obsalin
         private UILabel LblSecond1;
         private UITextBox IntervalListMin;
         private UILabel LblIntervalList;
-        private UILabel uiLabel11;
+        private UILabel LblTo1;
         private UITextBox IntervalListMax;
-        private UILabel uiLabel7;
+        private UILabel LblTo2;
         private UITextBox IntervalNextPageMax;
         private UILabel LblSecond2;
         private UITextBox IntervalNextPageMin;
         private UILabel LblIntervalNextPage;
-        private UILabel uiLabel1;
+        private UILabel LblTo3;
         private UITextBox IntervalDetailMax;
         private UILabel LblSecond3;
         private UITextBox IntervalDetailMin;
@@ -85,8 +85,7 @@ namespace Obsalin
 
         private void BtnReset_Click(object sender, EventArgs e)
         {
-            AppSettings cfg = new AppSettings(); //  default to reset 
-            SetCfg(cfg);
+            SetCfg(new AppSettings()); //  default to reset 
         }
 
         private void IsSaveOnlyHasPhone_CheckedChanged(object sender, EventArgs e)
@@ -96,13 +95,13 @@ namespace Obsalin
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            int id = 0;
+            int step = 0;
             try
             {
                 Session.Cfg.PhoneFormat = PhoneFormat.Text;
                 Session.Cfg.FilterPhoneInitial = FilterPhoneInitial.Text;
 
-                id = 2;
+                step = 2;
                 if (IntervalListMin.Text == "")
                     IntervalListMin.Text = "3";
 
@@ -124,7 +123,7 @@ namespace Obsalin
                 if (StringHelper.Right(FilterUrls.Text, 1) == "|")
                     FilterUrls.Text = StringHelper.Left(FilterUrls.Text, FilterUrls.Text.Length - 1);
 
-                id = 3;
+                step = 3;
                 Session.Cfg.Username = Username.Text;
                 Session.Cfg.Password = Password.Text.EncryptRSA("");
                 Session.Cfg.IsSaveOnlyHasPhone = IsSaveOnlyHasPhone.Checked;
@@ -141,7 +140,7 @@ namespace Obsalin
             }
             catch (Exception ex)
             {
-                App.Debug($"Err Setting at {id}: {ex.Message}", "FrmSetting:btnOK_Click");
+                App.Debug($"Err Setting at {step}: {ex.Message}", "FrmSetting:btnOK_Click");
                 DialogResult = DialogResult.None;
             }
         }
@@ -206,16 +205,16 @@ namespace Obsalin
 
                 if (!string.IsNullOrEmpty(PhoneFormat.Text) && !string.IsNullOrEmpty(FilterPhoneInitial.Text) )
                 {
-                    string x = StringHelper.GetBetween(PhoneFormat.Text, "⯅", "⯆");
+                    string prefix = StringHelper.GetBetween(PhoneFormat.Text, "⯅", "⯆");
                     if (!string.IsNullOrEmpty(FilterPhoneInitial.Text))
                     {
-                        var p = FilterPhoneInitial.Text.Split(new string[] { "⯑" }, StringSplitOptions.None);
+                        var initials = FilterPhoneInitial.Text.Split(new string[] { "⯑" }, StringSplitOptions.None);
 
-                        List<string> a = new List<string>();
-                        foreach (string z in p)
-                            a.Add(x + z + "⯑");
+                        List<string> entries = new List<string>();
+                        foreach (string initial in initials)
+                            entries.Add(prefix + initial + "⯑");
 
-                        info = string.Join("⯑", a);
+                        info = string.Join("⯑", entries);
                     }
                 }
 
